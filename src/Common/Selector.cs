@@ -52,12 +52,17 @@ namespace Lormebex.Common
 			label.Text = current + " / " + list.Count;
 		}
 		
+		void Przejdz(int i)
+		{
+			list[current].GetData(control);
+			Pokaz(i);
+		}
+		
 		public void LeftButton_Click(object sender, EventArgs e)
 		{
 			if (current > 1)
 			{
-				list[current].GetData(control);
-				Pokaz(current - 1);
+				Przejdz(current - 1);
 			}
 		}
 		
@@ -65,8 +70,7 @@ namespace Lormebex.Common
 		{
 			if (current < list.Count)
 			{
-				list[current].GetData(control);
-				Pokaz(current + 1);
+				Przejdz(current + 1);
 			}
 		}
 		
@@ -74,9 +78,8 @@ namespace Lormebex.Common
 		{
 			if (list.Count < UpBorder)
 			{
-				list[current].GetData(control);
 				list.Add();
-				Pokaz(list.Count);
+				Przejdz(list.Count);
 			}
 		}
 		
