@@ -91,7 +91,7 @@ namespace Lormebex.Ginekologia
 			// neither it nor Szyjka.data is set.
 			if (l.Count > 0)
 			{
-				AbstractDataModule d = (AbstractDataModule) l[1];
+				AbstractDataModule d = l[1];
 				Page3.Szyjka.ZmianaSelector.Connect(Page3.Szyjka.ZmianaSzyjki, typeof(ZmianaSzyjkiDataModule), d, (DataList) d[SzyjkaDataModule.ZMIANA_SZYJKI_KEY]);
 				//ustawia dane szyjki
 				Page3.Szyjka.data = data;
